@@ -1,0 +1,22 @@
+using System;
+using System.Windows.Forms;
+
+namespace QRTest
+{
+	/// <summary>
+	///     The start of the program.
+	/// </summary>
+	internal static class Program
+	{
+		/// <summary>
+		///     The main entry point for the application.
+		/// </summary>
+		[STAThread]
+		private static void Main()
+		{
+			Application.EnableVisualStyles();
+			Application.SetCompatibleTextRenderingDefault(false);
+			Application.Run(new Fomenu());
+		}
+	}
+}
