@@ -6,7 +6,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Cobra.Context;
-using QRTest;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
