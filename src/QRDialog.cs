@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Windows.Forms;
 using Cobra.Base;
 using Cobra.Util;
@@ -17,7 +16,6 @@ namespace QRTest
 		private TextBox textBox;
 		private Button generateBtn;
 		private PictureBox pictureBox;
-		private IContainer components = null;
 
 		#endregion
 
@@ -33,23 +31,6 @@ namespace QRTest
 
 		#endregion
 
-		#region Protected methods
-
-		/// <summary>
-		///     Clean up any resources being used.
-		/// </summary>
-		/// <param name="disposing">
-		///     True if managed resources should be disposed; otherwise, false.
-		/// </param>
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && (this.components != null))
-				this.components.Dispose();
-			base.Dispose(disposing);
-		}
-
-		#endregion
-
 		#region Form components
 
 		/// <summary>
@@ -58,7 +39,6 @@ namespace QRTest
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.components = new System.ComponentModel.Container();
 			this.textBox = new System.Windows.Forms.TextBox();
 			this.generateBtn = new System.Windows.Forms.Button();
 			this.pictureBox = new System.Windows.Forms.PictureBox();
