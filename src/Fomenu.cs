@@ -313,8 +313,10 @@ namespace QRTest
 
 		private void aboutBtn_Click(object sender, EventArgs e)
 		{
-			About frm = new About();
-			frm.ShowDialog();
+			using (About frm = new About())
+			{
+				frm.ShowDialog();
+			}
 		}
 		
 		private void openLogBtn_Click(object sender, EventArgs e)
