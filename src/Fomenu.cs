@@ -23,7 +23,7 @@ namespace QRTest
 		private ToolStripSeparator toolStripSeparator1;
 		private ToolStripSeparator toolStripSeparator2;
 		private ToolStripButton exitBtn;
-		private ToolStripDropDownButton helpManu;
+		private ToolStripDropDownButton helpMenu;
 		private ToolStripMenuItem aboutBtn;
 		private ToolStripMenuItem logMenu;
 		private ToolStripMenuItem openLogBtn;
@@ -123,7 +123,7 @@ namespace QRTest
 			this.toolStrip1 = new System.Windows.Forms.ToolStrip();
 			this.makeQrCodeBtn = new System.Windows.Forms.ToolStripButton();
 			this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-			this.helpManu = new System.Windows.Forms.ToolStripDropDownButton();
+			this.helpMenu = new System.Windows.Forms.ToolStripDropDownButton();
 			this.aboutBtn = new System.Windows.Forms.ToolStripMenuItem();
 			this.logMenu = new System.Windows.Forms.ToolStripMenuItem();
 			this.openLogBtn = new System.Windows.Forms.ToolStripMenuItem();
@@ -152,7 +152,7 @@ namespace QRTest
 			this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.makeQrCodeBtn,
             this.toolStripSeparator1,
-            this.helpManu,
+            this.helpMenu,
             this.toolStripSeparator2,
             this.exitBtn});
 			this.toolStrip1.Location = new System.Drawing.Point(0, 0);
@@ -175,16 +175,16 @@ namespace QRTest
 			this.toolStripSeparator1.Name = "toolStripSeparator1";
 			this.toolStripSeparator1.Size = new System.Drawing.Size(6, 25);
 			// 
-			// helpManu
+			// helpMenu
 			// 
-			this.helpManu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.helpMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.aboutBtn,
             this.logMenu});
-			this.helpManu.Image = global::QRTest.Properties.Resources.help;
-			this.helpManu.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.helpManu.Name = "helpManu";
-			this.helpManu.Size = new System.Drawing.Size(63, 22);
-			this.helpManu.Text = "Súgó";
+			this.helpMenu.Image = global::QRTest.Properties.Resources.help;
+			this.helpMenu.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.helpMenu.Name = "helpMenu";
+			this.helpMenu.Size = new System.Drawing.Size(63, 22);
+			this.helpMenu.Text = "Súgó";
 			// 
 			// aboutBtn
 			// 
