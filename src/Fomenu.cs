@@ -298,9 +298,9 @@ namespace QRTest
 		/// </param>
 		private void Fomenu_Shown(object sender, EventArgs e)
 		{
-			string versionTextForm = "x86";
+			string platform = "x86";
 
-			ToolStripStatusLabel productVersionStatusStrip = this.AddStatusLineItem(string.Format("Program verzió: {0} ({1})", this.aboutInfo.Version.ToString(), versionTextForm), null, "Version", "Termékverzió");
+			this.AddStatusLineItem(string.Format("Program verzió: {0} ({1})", this.aboutInfo.Version.ToString(), platform), null, "Version", "Termékverzió");
 		}
 		#endregion
 
