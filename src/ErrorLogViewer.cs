@@ -140,7 +140,7 @@ namespace QRTest
 		///     The source of the event.
 		/// </param>
 		/// <param name="e">
-		///     A <see cref="EventArgs" /> that contns the event data.
+		///     A <see cref="EventArgs" /> that contains the event data.
 		/// </param>
 		private void ErrorLogViewer_Load(object sender, EventArgs e)
 		{
@@ -176,7 +176,7 @@ namespace QRTest
 		///     The source of the event.
 		/// </param>
 		/// <param name="e">
-		///     A <see cref="EventArgs" /> that contns the event data.
+		///     A <see cref="EventArgs" /> that contains the event data.
 		/// </param>
 		private void ErrorLogViewer_Shown(object sender, EventArgs e)
 		{

@@ -281,7 +281,7 @@ namespace QRTest
 		///     The source of the event.
 		/// </param>
 		/// <param name="e">
-		///     A <see cref="EventArgs" /> that contns the event data.
+		///     A <see cref="EventArgs" /> that contains the event data.
 		/// </param>
 		private void Fomenu_Load(object sender, EventArgs e)
 		{
@@ -294,7 +294,7 @@ namespace QRTest
 		///     The source of the event.
 		/// </param>
 		/// <param name="e">
-		///     A <see cref="EventArgs" /> that contns the event data.
+		///     A <see cref="EventArgs" /> that contains the event data.
 		/// </param>
 		private void Fomenu_Shown(object sender, EventArgs e)
 		{
